@@ -12,9 +12,7 @@ namespace TachiFox3.Common.Light.Extensions
         /// <returns> rounded timestamp </returns>
         public static TimeSpan RoundToSeconds(this TimeSpan ts, int seconds)
         {
-            TimeSpan zz = new TimeSpan(ts.Ticks);
-            zz = RoundTo(zz, seconds, null, null);
-            return zz;
+            return RoundTo(ts, seconds, null, null);
         }
 
         /// <summary>
@@ -25,9 +23,7 @@ namespace TachiFox3.Common.Light.Extensions
         /// <returns> rounded timestamp </returns>
         public static TimeSpan RoundToMinutes(this TimeSpan ts, int minutes)
         {
-            TimeSpan zz = new TimeSpan(ts.Ticks);
-            zz = RoundTo(zz, null, minutes, null);
-            return zz;
+            return RoundTo(ts, null, minutes, null);
         }
 
         /// <summary>
@@ -38,9 +34,7 @@ namespace TachiFox3.Common.Light.Extensions
         /// <returns> rounded timestamp </returns>
         public static TimeSpan RoundToHours(this TimeSpan ts, int hours)
         {
-            TimeSpan zz = new TimeSpan(ts.Ticks);
-            zz = RoundTo(zz, null, null, hours);
-            return zz;
+            return RoundTo(ts, null, null, hours);
         }
 
         /// <summary>
@@ -52,7 +46,7 @@ namespace TachiFox3.Common.Light.Extensions
         /// <param name="hours"> hours </param>
         public static TimeSpan RoundTo(TimeSpan ts, int? seconds, int? minutes, int? hours)
         {
-            TimeSpan ret = new TimeSpan(ts.Ticks);
+            TimeSpan ret = ts;
 
             if (seconds.HasValue)
             {

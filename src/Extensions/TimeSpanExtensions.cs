@@ -53,7 +53,7 @@ namespace TachiFox3.Common.Light.Extensions
                 int s = seconds.Value;
                 // Rounds up to the next multiple of s; 61 seconds with s = 30 gives 90. A zero
                 // step divides by zero and gives a non-numeric value that FromSeconds rejects.
-                ret = TimeSpan.FromSeconds((double)(s * Math.Ceiling(ts.TotalSeconds / s)));
+                ret = TimeSpan.FromSeconds(s * Math.Ceiling(ts.TotalSeconds / s));
             }
             // If more than one unit is given, the last one set wins, and each works from the
             // original ts rather than the previous result.
@@ -62,12 +62,12 @@ namespace TachiFox3.Common.Light.Extensions
                 int m = minutes.Value;
                 // Negative durations round toward zero, since Ceiling moves up; -70 minutes with m
                 // = 60 gives -60.
-                ret = TimeSpan.FromMinutes((double)(m * Math.Ceiling(ts.TotalMinutes / m)));
+                ret = TimeSpan.FromMinutes(m * Math.Ceiling(ts.TotalMinutes / m));
             }
             if (hours.HasValue)
             {
                 int h = hours.Value;
-                ret = TimeSpan.FromHours((double)(h * Math.Ceiling(ts.TotalHours / h)));
+                ret = TimeSpan.FromHours(h * Math.Ceiling(ts.TotalHours / h));
             }
             return ret;
         }

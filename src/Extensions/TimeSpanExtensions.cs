@@ -73,20 +73,17 @@ namespace TachiFox3.Common.Light.Extensions
         }
         public static string ToHourMinuteString(this TimeSpan ts)
         {
-            string readableTime = "00:00";
             // Hours are total hours, so 26 h 5 min gives "26:05"; a negative span gives a minus
             // sign inside the padding.
-            readableTime = $"{((int) ts.TotalHours).ToString().PadLeft(2, '0')}:{ts.Minutes.ToString().PadLeft(2, '0')}";
-            return readableTime;
+            return $"{((int) ts.TotalHours).ToString().PadLeft(2, '0')}:{ts.Minutes.ToString().PadLeft(2, '0')}";
         }
 
         public static string ToString24TimeFormat(this TimeSpan dt)
         {
             // Days are folded into hours the same way, so 1 day 2 h gives "26:..."; seconds are
             // dropped.
-            int dtH = dt.Days * 24 + dt.Hours;
-            string dtm = dtH.ToString("00") + ":" + dt.Minutes.ToString("00");
-            return dtm;
+            int hours = dt.Days * 24 + dt.Hours;
+            return hours.ToString("00") + ":" + dt.Minutes.ToString("00");
         }
     }
 }
